@@ -89,10 +89,10 @@ namespace ThermviewPro
                 default:
                     break;
             }
-            // Units are not read back from config. Both boxes always open on their first entry,
-            // and OK writes that entry back.
-            cboTempUnit.SelectedIndex = 0;
-            cboLengthUnit.SelectedIndex = 0;
+            // Units are read back in the order of btnOK_Click's switches. A stored unit that the
+            // list does not hold leaves nothing selected, so OK keeps the stored value.
+            cboTempUnit.SelectedIndex = Array.IndexOf(new[] { "°C", "°F", "K" }, objConfig.ReadConfig("TempUnit"));
+            cboLengthUnit.SelectedIndex = Array.IndexOf(new[] { "m", "ft" }, objConfig.ReadConfig("LengthUnit"));
             strLanguage = objConfig.ReadConfig("BrushWidth");
             // A missing or unknown width falls back to Thin (index 0), so OK always stores 1, 2 or
             // 3.

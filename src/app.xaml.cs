@@ -63,9 +63,9 @@ namespace ThermviewPro
             }
             catch (Exception exx)
             {
+                MessageBox.Show("The application has an unrecoverable exception and will exit!");
                 var log = new logging();
                 log.WriterLine(exx.StackTrace, true);
-                MessageBox.Show("The application has an unrecoverable exception and will exit!");
             }
         }
 
@@ -84,10 +84,10 @@ namespace ThermviewPro
             }
             catch (Exception ex)
             {
+                MessageBox.Show("The application has an unrecoverable exception and will exit!");
+
                 var log = new logging();
                 log.WriterLine(ex.StackTrace, true);
-
-                MessageBox.Show("The application has an unrecoverable exception and will exit!");
             }
         }
 
