@@ -25,7 +25,7 @@ namespace ThermviewPro
         /// </summary>
         private void Window_Loaded_1(object sender, RoutedEventArgs e)
         {
-            lblLanguage1.Content = "Version:  " + System.Windows.Forms.Application.ProductVersion;
+            lblVersion.Content = "Version:  " + System.Windows.Forms.Application.ProductVersion;
             lblCopyright1.Content = "Copyright © 2020  ";
         }
     }

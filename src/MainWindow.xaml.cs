@@ -16,7 +16,7 @@ namespace ThermviewPro
         /// <summary>
         /// The file named on the command line; app_Startup sets it before Show.
         /// </summary>
-        public string TempDuty;
+        public string StartupFile;
 
         /// <summary>
         /// The stored settings take effect before the window shows, read with the same keys and
@@ -46,8 +46,8 @@ namespace ThermviewPro
 
         private void Window_Loaded_1(object sender, RoutedEventArgs e)
         {
-            if (!string.IsNullOrEmpty(TempDuty))
-                OpenFile(TempDuty);
+            if (!string.IsNullOrEmpty(StartupFile))
+                OpenFile(StartupFile);
         }
 
         /// <summary>

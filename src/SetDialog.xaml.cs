@@ -21,7 +21,7 @@ namespace ThermviewPro
         /// The window has no system title bar (WindowStyle None), so this label is the only place
         /// to drag it from.
         /// </summary>
-        private void lblTile_MouseDown_1(object sender, MouseButtonEventArgs e)
+        private void lblTitle_MouseDown_1(object sender, MouseButtonEventArgs e)
         {
             DragMove();
         }
@@ -42,10 +42,10 @@ namespace ThermviewPro
         private void Window_Loaded_1(object sender, RoutedEventArgs e)
         {
             xmlConfig objConfig = new xmlConfig();
-            string strLanguage = objConfig.ReadConfig("Language");
+            string strValue = objConfig.ReadConfig("Language");
             // An unknown or missing code matches no case and leaves nothing selected (index -1).
             // OK then skips the Language write, so the stored value stays as it was.
-            switch (strLanguage)
+            switch (strValue)
             {
                 case "en-US":
                     cboLanguage.SelectedIndex = 0;
@@ -93,10 +93,10 @@ namespace ThermviewPro
             // list does not hold leaves nothing selected, so OK keeps the stored value.
             cboTempUnit.SelectedIndex = Array.IndexOf(new[] { "°C", "°F", "K" }, objConfig.ReadConfig("TempUnit"));
             cboLengthUnit.SelectedIndex = Array.IndexOf(new[] { "m", "ft" }, objConfig.ReadConfig("LengthUnit"));
-            strLanguage = objConfig.ReadConfig("BrushWidth");
+            strValue = objConfig.ReadConfig("BrushWidth");
             // A missing or unknown width falls back to Thin (index 0), so OK always stores 1, 2 or
             // 3.
-            switch (strLanguage)
+            switch (strValue)
             {
                 case "1":
                     cboPenWidth.SelectedIndex = 0;
@@ -116,16 +116,16 @@ namespace ThermviewPro
             // picker's SelectedColor. btnOK_Click reads the colour back from that button. A
             // missing or malformed value makes this line throw, and the fields after it stay
             // unfilled.
-            strLanguage = objConfig.ReadConfig("BorderColor");
-            this.ColorPicker5.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strLanguage);
-            strLanguage = objConfig.ReadConfig("MaxTempColor");
-            this.ColorPicker3.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strLanguage);
-            strLanguage = objConfig.ReadConfig("MinTempColor");
-            this.ColorPicker4.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strLanguage);
-            strLanguage = objConfig.ReadConfig("SelectColor");
-            this.ColorPicker1.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strLanguage);
-            strLanguage = objConfig.ReadConfig("UnSelColor");
-            this.ColorPicker2.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strLanguage);
+            strValue = objConfig.ReadConfig("BorderColor");
+            this.ColorPicker5.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strValue);
+            strValue = objConfig.ReadConfig("MaxTempColor");
+            this.ColorPicker3.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strValue);
+            strValue = objConfig.ReadConfig("MinTempColor");
+            this.ColorPicker4.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strValue);
+            strValue = objConfig.ReadConfig("SelectColor");
+            this.ColorPicker1.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strValue);
+            strValue = objConfig.ReadConfig("UnSelColor");
+            this.ColorPicker2.SelectedColor = (System.Windows.Media.Color)System.Windows.Media.ColorConverter.ConvertFromString(strValue);
            
    
             // Convert.ToBoolean turns null into false and accepts True or False in any case. It

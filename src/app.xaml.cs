@@ -34,7 +34,7 @@ namespace ThermviewPro
             if (e.Args.Length >= 1)
             {
                 MainWindow MainPage = new MainWindow();
-                MainPage.TempDuty = e.Args[0]; //把参数传进mainWindow
+                MainPage.StartupFile = e.Args[0]; //把参数传进mainWindow
                 MainPage.Show();
             }
             else
