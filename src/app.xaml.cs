@@ -106,7 +106,7 @@ namespace ThermviewPro
          
             // The trailing space is part of the title. It must match the main window's title
             // exactly, or FindWindow returns zero and nothing is brought forward.
-            string title = Assembly.GetExecutingAssembly().GetName().Name.ToString() + " "; //窗口名称的string	
+            string title = Assembly.GetExecutingAssembly().GetName().Name + " "; //窗口名称的string	
             IntPtr handle = FindWindow(null, title);
             if (handle != IntPtr.Zero) //不等于
             {
@@ -120,7 +120,7 @@ namespace ThermviewPro
         {
             // Builds with different assembly names get different instance names, so they do not
             // block each other.
-            Unique += Assembly.GetExecutingAssembly().GetName().Name.ToString();//Unique在程序集中的名称，拼到字符串后
+            Unique += Assembly.GetExecutingAssembly().GetName().Name;//Unique在程序集中的名称，拼到字符串后
             // A second launch gets false here and leaves Main without running the app.
             if (SingleInstance<App>.InitializeAsFirstInstance(Unique)) //是否加载过，如果加载过，不再加载
             {
@@ -146,8 +146,7 @@ namespace ThermviewPro
             ActivateOtherWindow();//把重复的窗口退出来
             if (args.Count > 1) //传进的参数
             {
-                Window win = Current.MainWindow;
-                (win as MainWindow).OpenFile(args[1]);  //传进来的参数的文件用主界面 OpenFile 的方法打开，argc、argv 、main函数形参
+                (Current.MainWindow as MainWindow).OpenFile(args[1]);  //传进来的参数的文件用主界面 OpenFile 的方法打开，argc、argv 、main函数形参
             }
           
             return true;
